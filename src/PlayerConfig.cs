@@ -1,0 +1,8 @@
+namespace ElvaTro
+{
+    public class PlayerConfig
+    {
+        public static PlayerConfig Singleton { get; } = new PlayerConfig();
+        public float Fov { get; set; } = 60;
+    }
+}
