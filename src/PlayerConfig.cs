@@ -3,6 +3,6 @@ namespace ElvaTro
     public class PlayerConfig
     {
         public static PlayerConfig Singleton { get; } = new PlayerConfig();
-        public float Fov { get; set; } = 60;
+        public float Fov { get; } = 60;
     }
 }
