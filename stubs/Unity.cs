@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using UnityEngine;
 
 namespace UnityEngine
 {
@@ -38,8 +39,6 @@ namespace UnityEngine
 
 namespace Cinemachine
 {
-    using UnityEngine;
-
     public struct LensSettings { public float FieldOfView; }
     public class CinemachineVirtualCamera : MonoBehaviour { public LensSettings m_Lens; }
     public class CinemachineBrain : MonoBehaviour { public MonoBehaviour ActiveVirtualCamera { get; set; } }

@@ -20,7 +20,7 @@ namespace ElvaTro.Entities
     }
     public class EntitiesService : IEntitiesService
     {
-        public List<Entity> entities = new List<Entity>();
+        public List<Entity> entities = new();
         public IEnumerable<T> Query<T>() => entities.OfType<T>();
     }
 }
