@@ -8,6 +8,7 @@ using UnityEngine;
 namespace UnityEngine
 {
     public class SerializeField : Attribute { }
+    public class SerializeReference : Attribute { }
     public class Transform { }
     public class GameObject
     {

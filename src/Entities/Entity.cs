@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -18,6 +19,7 @@ namespace ElvaTro.Entities
     {
         IEnumerable<T> Query<T>();
     }
+    [Serializable]
     public class EntitiesService : IEntitiesService
     {
         public List<Entity> entities = new();
