@@ -27,8 +27,7 @@ namespace ElvaTro
         {
             if (brain.ActiveVirtualCamera is not CinemachineVirtualCamera vcam)
                 return;
-            var fov = vcam.m_Lens.FieldOfView;
-            Ads = fov / PlayerConfig.Singleton.Fov;
+            Ads = vcam.m_Lens.FieldOfView / PlayerConfig.Singleton.Fov;
         }
     }
 }
